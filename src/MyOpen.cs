@@ -15,6 +15,9 @@ public class PackedFrame {
 		this.atlasSize = atlasSize;
 		this.frame = TexturePackerExtensions.TPHashtableToRect((Hashtable)table["frame"]);
 		this.rotated = (bool)table["rotated"];
+		// A rotated frame lies turned clockwise, its w and h swapped.
+		if (this.rotated)
+			this.frame = new Rect(frame.x, frame.y, frame.height, frame.width);
 	}
 
 }
@@ -51,6 +54,8 @@ public class MyOpen  {
 		UVs[1] = new Vector2( (frame.frame.x + frame.frame.width)/ frame.atlasSize.x , 1.0f - (frame.frame.y)/frame.atlasSize.y );
 		UVs[2] = new Vector2( (frame.frame.x + frame.frame.width)/ frame.atlasSize.x , 1.0f - (frame.frame.y+frame.frame.height)/frame.atlasSize.y );
 		UVs[3] = new Vector2( (frame.frame.x)/ frame.atlasSize.x , 1.0f - (frame.frame.y+frame.frame.height)/frame.atlasSize.y );
+		if (frame.rotated)
+			UVs = new Vector2[] { UVs[1], UVs[2], UVs[3], UVs[0] };
 		
 		return UVs;
 	}
@@ -58,11 +63,13 @@ public class MyOpen  {
 	public static Vector2[] GetUVsInverseHorizontal(PackedFrame frame)
 	{
 		Vector2[] UVs = new Vector2[4];
-		// Same corners with the left and right u values swapped, which mirrors the sprite.
+		// Same corners with the left and right ones swapped, which mirrors the sprite.
 		UVs[0] = new Vector2( (frame.frame.x + frame.frame.width)/ frame.atlasSize.x , 1.0f - (frame.frame.y)/frame.atlasSize.y);
 		UVs[1] = new Vector2( (frame.frame.x)/ frame.atlasSize.x , 1.0f - (frame.frame.y)/frame.atlasSize.y );	
 		UVs[2] = new Vector2( (frame.frame.x)/ frame.atlasSize.x , 1.0f - (frame.frame.y+frame.frame.height)/frame.atlasSize.y );	
 		UVs[3] = new Vector2( (frame.frame.x + frame.frame.width)/ frame.atlasSize.x , 1.0f - (frame.frame.y+frame.frame.height)/frame.atlasSize.y );
+		if (frame.rotated)
+			UVs = new Vector2[] { UVs[3], UVs[0], UVs[1], UVs[2] };
 		
 		return UVs;
 	}

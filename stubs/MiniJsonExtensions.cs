@@ -18,11 +18,6 @@ public static class MiniJsonExtensions {
 			foreach (JsonProperty property in element.EnumerateObject())
 				table[property.Name] = ToObject(property.Value);
 			return table;
-		case JsonValueKind.Array:
-			ArrayList list = new ArrayList();
-			foreach (JsonElement item in element.EnumerateArray())
-				list.Add(ToObject(item));
-			return list;
 		case JsonValueKind.Number:
 			return element.GetDouble();
 		case JsonValueKind.String:

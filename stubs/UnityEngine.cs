@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: only the members that src/ calls.
 using System;
-using System.Globalization;
 using System.IO;
 
 namespace UnityEngine {
@@ -17,7 +16,7 @@ namespace UnityEngine {
 
 		public override string ToString()
 		{
-			return string.Format(CultureInfo.InvariantCulture, "({0}, {1})", x, y);
+			return FormattableString.Invariant($"({x}, {y})");
 		}
 	}
 
